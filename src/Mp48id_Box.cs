@@ -49,7 +49,8 @@ namespace TelreTro.Mp4
             if (this.Size > 8)
             {
                 byte[] value = Encoding.ASCII.GetBytes(this.Value);
-                stream.Write(value, value.Length + 1);
+                stream.Write(value, value.Length);
+                stream.WriteUI08(0);
                 uint padding = this.Size - (8 + (uint)value.Length+1);
                 while (padding-- != 0)
                 {
