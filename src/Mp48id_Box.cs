@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 
 namespace TelreTro.Mp4
@@ -35,7 +34,7 @@ namespace TelreTro.Mp4
             data[size2 - 1] = 0;
 
             // Extract the value from the data.
-            this.Value = System.Text.Encoding.ASCII.GetString(data).TrimEnd('\0');
+            this.Value = Encoding.ASCII.GetString(data).TrimEnd('\0');
         }
 
         public string Value
