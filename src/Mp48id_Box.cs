@@ -20,18 +20,18 @@ namespace TelreTro.Mp4
                 throw new ArgumentOutOfRangeException("size");
             }
 
-            int size2 = (int)size - 8;
-            if (size2 == 0)
+            int dataSize = (int)size - 8;
+            if (dataSize == 0)
             {
                 this.Value = string.Empty;
                 return;
             }
 
-            byte[] data = new byte[size2];
-            stream.Read(data, size2);
+            byte[] data = new byte[dataSize];
+            stream.Read(data, dataSize);
 
             // Force a terminating null byte in the case of a bad ID8.
-            data[size2 - 1] = 0;
+            data[dataSize - 1] = 0;
 
             // Extract the value from the data.
             this.Value = Encoding.ASCII.GetString(data).TrimEnd('\0');
